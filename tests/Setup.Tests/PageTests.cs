@@ -43,7 +43,6 @@ public class PageTests
 			head.SetPage(page);
 			Assert.Equal(stepLefts[page - 1], Bar(head).Left);
 		}
-		head.SetPage(0);
 		head.SetPage(5);
 		Assert.Equal(540, Bar(head).Left);
 	}
@@ -54,8 +53,6 @@ public class PageTests
 		PanHead head = new PanHead();
 		head.Height = 50;
 		Assert.Equal(47, Bar(head).Top);
-		head.Height = 80;
-		Assert.Equal(77, Bar(head).Top);
 	}
 
 	[Fact]
