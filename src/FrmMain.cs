@@ -46,7 +46,7 @@ namespace Setup
 			this.gB01.Click += new System.EventHandler(this.gB01_Click);
 			base.Controls.Add(this.gB01);
 			this.gHead = new PanHead();
-			this.gHead.SetBounds(0, 0, 600, 50);
+			this.gHead.SetBounds(0, 0, base.ClientSize.Width, 50);
 			this.gHead.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			this.gHead.SetPage(2);
 			base.Controls.Add(this.gHead);
@@ -54,7 +54,7 @@ namespace Setup
 			this.gDone = new PanDone();
 			foreach (Control page in new Control[] { this.gOption, this.gDone })
 			{
-				page.SetBounds(0, this.gHead.Bottom, 600, 350);
+				page.SetBounds(0, this.gHead.Bottom, base.ClientSize.Width, base.ClientSize.Height - this.gHead.Bottom);
 				page.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			}
 			base.Controls.Add(this.gOption);
