@@ -147,6 +147,7 @@ namespace Setup
                     this.sPath += "\\";
                 this.gL02.Text = this.sPath;
             }
+            folderBrowserDialog.Dispose();
         }
 
         private void gLK01_Click(Ly.GUI.Object sender, Ly.GUI.EventArgs.MouseEventArgs e)
