@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using Microsoft;
 using Ly;
 using Ly.GUI;
 using Ly.GUI.EventArgs;
@@ -71,19 +70,19 @@ namespace Setup
 
         public PanOption()
         {
-            base.BackgroundColor = Ly.Integer.SourceFromHex("EE2c71b5").toColor;
+            base.BackgroundColor = Integer.SourceFromHex("EE2c71b5").toColor;
             this.gL01 = new Label();
-            this.gL01.Location = new System.Drawing.Point(30, 30);
+            this.gL01.Location = new Point(30, 30);
             this.gL01.ForeColor = Color.White;
-            this.gL01.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Bold);
+            this.gL01.Font = new Font("宋体", 9f, FontStyle.Bold);
             this.gL01.Text = "安装路径：";
             base.Children.Add(this.gL01);
             this.gL02 = new Label();
             // The path label has AutoSize off so long paths do not push past the browse button;
             // its width is set in OnResize.
-            this.gL02.Location = new System.Drawing.Point(this.gL01.Left + 30, this.gL01.Bottom + 20);
+            this.gL02.Location = new Point(this.gL01.Left + 30, this.gL01.Bottom + 20);
             this.gL02.ForeColor = Color.White;
-            this.gL02.Font = new System.Drawing.Font("宋体", 9f);
+            this.gL02.Font = new Font("宋体", 9f);
             this.gL02.Text = this.sPath;
             this.gL02.AutoSize = false;
             base.Children.Add(this.gL02);
@@ -98,27 +97,27 @@ namespace Setup
             this.gL03 = new Label();
             this.gL03.SetPostion(this.gL01.Left, this.gL02.Bottom + 20);
             this.gL03.ForeColor = Color.White;
-            this.gL03.Font = new System.Drawing.Font("宋体", 9f, System.Drawing.FontStyle.Bold);
+            this.gL03.Font = new Font("宋体", 9f, FontStyle.Bold);
             this.gL03.Text = "安装选项：";
             base.Children.Add(this.gL03);
             this.gC01 = new CheckBox();
             this.gC01.ForeColor = Color.White;
-            this.gC01.Location = new System.Drawing.Point(this.gL03.Left + 30, this.gL03.Bottom + 20);
+            this.gC01.Location = new Point(this.gL03.Left + 30, this.gL03.Bottom + 20);
             this.gC01.Text = "添加 " + Pub.Jsons.System.Objects["Setup"].Items["Product"].Value + " 开始菜单项";
             base.Children.Add(this.gC01);
             this.gC02 = new CheckBox();
             this.gC02.ForeColor = Color.White;
-            this.gC02.Location = new System.Drawing.Point(this.gC01.Left, this.gC01.Bottom + 20);
+            this.gC02.Location = new Point(this.gC01.Left, this.gC01.Bottom + 20);
             this.gC02.Text = "添加 " + Pub.Jsons.System.Objects["Setup"].Items["Product"].Value + " 桌面快捷方式";
             base.Children.Add(this.gC02);
             this.gC03 = new CheckBox();
             this.gC03.ForeColor = Color.White;
-            this.gC03.Location = new System.Drawing.Point(this.gC01.Left, this.gC02.Bottom + 20);
+            this.gC03.Location = new Point(this.gC01.Left, this.gC02.Bottom + 20);
             this.gC03.Text = "将 " + Pub.Jsons.System.Objects["Setup"].Items["Product"].Value + " 设置为开机启动";
             base.Children.Add(this.gC03);
             this.gC04 = new CheckBox();
             this.gC04.ForeColor = Color.White;
-            this.gC04.Location = new System.Drawing.Point(this.gC01.Left, this.gC03.Bottom + 20);
+            this.gC04.Location = new Point(this.gC01.Left, this.gC03.Bottom + 20);
             this.gC04.Text = "我已经仔细阅读并承诺遵守";
             base.Children.Add(this.gC04);
             this.gLK01 = new LinkLabel();
@@ -150,7 +149,7 @@ namespace Setup
             folderBrowserDialog.Dispose();
         }
 
-        private void gLK01_Click(Ly.GUI.Object sender, Ly.GUI.EventArgs.MouseEventArgs e)
+        private void gLK01_Click(Ly.GUI.Object sender, MouseEventArgs e)
         {
             FrmAgreement frmAgreement = new FrmAgreement();
             frmAgreement.ShowDialog();
