@@ -43,7 +43,7 @@ namespace Setup
 			this.gB01.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.gB01.BackColor = Color.White;
 			this.gB01.Text = "下一步";
-			this.gB01.Click += new System.EventHandler(this.gB01_Click);
+			this.gB01.Click += this.gB01_Click;
 			base.Controls.Add(this.gB01);
 			this.gHead = new PanHead();
 			this.gHead.SetBounds(0, 0, base.ClientSize.Width, 50);

@@ -87,7 +87,7 @@ namespace Setup
             this.gL02.AutoSize = false;
             base.Children.Add(this.gL02);
             this.gB01 = new Button();
-            this.gB01.Click += new Ly.GUI.Object.MouseEventHandler(this.gB01_Click);
+            this.gB01.Click += this.gB01_Click;
             this.gB01.Color = Color.White;
             // Raised 6 pixels so the button lines up vertically with the path text; its Left
             // depends on the panel width and is set in OnResize.
@@ -121,7 +121,7 @@ namespace Setup
             this.gC04.Text = "我已经仔细阅读并承诺遵守";
             base.Children.Add(this.gC04);
             this.gLK01 = new LinkLabel();
-            this.gLK01.Click += new Ly.GUI.Object.MouseEventHandler(this.gLK01_Click);
+            this.gLK01.Click += this.gLK01_Click;
             // Placed just after the checkbox text so the two read as one sentence, which requires
             // the checkbox to be sized by its text already.
             this.gLK01.SetPostion(this.gC04.Right + 3, this.gC04.Top);
@@ -151,8 +151,7 @@ namespace Setup
 
         private void gLK01_Click(Ly.GUI.Object sender, MouseEventArgs e)
         {
-            FrmAgreement frmAgreement = new FrmAgreement();
-            frmAgreement.ShowDialog();
+            new FrmAgreement().ShowDialog();
         }
 
         protected override void OnResize()
