@@ -82,7 +82,7 @@ namespace Setup
 			base.OnResize();
 			// Keeps the bar on the bottom edge of the header whenever the height changes, since
 			// the height is not known in the constructor.
-			this.gObj.Top = base.Height - 3;
+			this.gObj.Top = base.Height - this.gObj.Height;
 		}
 
 		/// <summary>
